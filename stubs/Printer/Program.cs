@@ -70,8 +70,8 @@ namespace Printer
                 }
                 job.WriteByte((byte)value);
 
-                string text = Encoding.ASCII.GetString(job.ToArray());
-                if (text.EndsWith("\u001BGM"))
+                int tail = (int)Math.Min(3, job.Length);
+                if (Encoding.ASCII.GetString(job.GetBuffer(), (int)job.Length - tail, tail) == "\u001BGM")
                 {
                     byte[] size = Read(stream, 6);
                     job.Write(size, 0, size.Length);
@@ -80,7 +80,7 @@ namespace Printer
                 }
                 else if (value == 0x03)
                 {
-                    Answer(stream, text, report);
+                    Answer(stream, Encoding.ASCII.GetString(job.ToArray()), report);
                     job.SetLength(0);
                 }
             }
