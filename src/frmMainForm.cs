@@ -116,14 +116,15 @@ namespace LAN_ST3_CS
             // sample_lan.cs-517
             ipparam.IPaddress = txtLanIpA.Text + "." + txtLanIpB.Text + "." + txtLanIpC.Text + "." + txtLanIpD.Text;
             // The address is the four boxes joined with dots, unchecked. Empty or non-numeric port
-            // text throws FormatException, and values over 32767 throw OverflowException. Either
-            // happens before open, with the buttons above left disabled.
-            ipparam.Port = System.Convert.ToInt16(txtLanPort.Text);
+            // text, or a value over 32767, is not passed to open and gives the parameter error.
+            short port;
+            bool blnPortValid = short.TryParse(txtLanPort.Text, out port);
+            ipparam.Port = port;
             ipparam.Timeout = 30000;
             // sample_lan.cs-517
 
             // sample_lan.cs-519
-            value = PtLan.open(ipparam);
+            value = blnPortValid ? PtLan.open(ipparam) : -2;
             // Only 0, -1 and -2 are handled; any other return leaves Open, Label, Close and End
             // disabled.
             if (value == 0)
@@ -147,9 +148,9 @@ namespace LAN_ST3_CS
             else if (value == -2)
             {
                 txtStatus.Text = System.Convert.ToString("パラメータエラー");
-                btn_open.Enabled = false;
-                btn_label.Enabled = true;
-                btn_close.Enabled = true;
+                btn_open.Enabled = true;
+                btn_label.Enabled = false;
+                btn_close.Enabled = false;
                 btn_end.Enabled = true;
             }
             // sample_lan.cs-519

@@ -39,7 +39,10 @@ namespace LAN_ST3_CS.Tests
             Assert.Equal("接続成功", Connect("1", port));
             Assert.Equal("切断成功", Click("btn_close"));
             Assert.Equal("パラメータエラー", Connect("999", port));
-            Assert.Equal("切断成功", Click("btn_close"));
+            Assert.False(form.Controls["btn_label"].Enabled || form.Controls["btn_close"].Enabled);
+            form.Controls["txtLanPort"].Text = "x";
+            Assert.Equal("パラメータエラー", Click("btn_open"));
+            Assert.True(form.Controls["btn_end"].Enabled);
             Assert.Equal("接続失敗", Connect("1", FreePort()));
         }
 
