@@ -129,7 +129,7 @@ namespace LAN_ST3_CS
             // disabled.
             if (value == 0)
             {
-                txtStatus.Text = System.Convert.ToString("接続成功");
+                txtStatus.Text = "接続成功";
                 btn_open.Enabled = false;
                 btn_label.Enabled = true;
                 btn_close.Enabled = true;
@@ -139,7 +139,7 @@ namespace LAN_ST3_CS
             }
             else if (value == -1)
             {
-                txtStatus.Text = System.Convert.ToString("接続失敗");
+                txtStatus.Text = "接続失敗";
                 btn_open.Enabled = true;
                 btn_label.Enabled = false;
                 btn_close.Enabled = false;
@@ -147,7 +147,7 @@ namespace LAN_ST3_CS
             }
             else if (value == -2)
             {
-                txtStatus.Text = System.Convert.ToString("パラメータエラー");
+                txtStatus.Text = "パラメータエラー";
                 btn_open.Enabled = true;
                 btn_label.Enabled = false;
                 btn_close.Enabled = false;
@@ -255,31 +255,31 @@ namespace LAN_ST3_CS
             if (ReceiveData.Ret == 1)
             {
                 // A Ret value not listed here leaves txtStatus as the timer last set it.
-                txtStatus.Text = System.Convert.ToString("印刷中");
+                txtStatus.Text = "印刷中";
             }
             else if (ReceiveData.Ret == 6)
             {
-                txtStatus.Text = System.Convert.ToString("ラベル印刷完了(ACK)");
+                txtStatus.Text = "ラベル印刷完了(ACK)";
             }
             else if (ReceiveData.Ret == 21)
             {
-                txtStatus.Text = System.Convert.ToString("ラベル印刷完了(NAK)");
+                txtStatus.Text = "ラベル印刷完了(NAK)";
             }
             else if (ReceiveData.Ret == 253)
             {
-                txtStatus.Text = System.Convert.ToString("ラベル印刷中止");
+                txtStatus.Text = "ラベル印刷中止";
             }
             else if (ReceiveData.Ret == 254)
             {
-                txtStatus.Text = System.Convert.ToString("タイムアウトエラー(要切断");
+                txtStatus.Text = "タイムアウトエラー(要切断";
             }
             else if (ReceiveData.Ret == 255)
             {
-                txtStatus.Text = System.Convert.ToString("システムエラー");
+                txtStatus.Text = "システムエラー";
             }
             else if (ReceiveData.Ret == 252)
             {
-                txtStatus.Text = System.Convert.ToString("未接続");
+                txtStatus.Text = "未接続";
             }
             // sample_lan.cs-596
 
@@ -545,7 +545,7 @@ namespace LAN_ST3_CS
             // state.
             if (blnReturn == true)
             {
-                txtStatus.Text = System.Convert.ToString("切断成功");
+                txtStatus.Text = "切断成功";
                 btn_open.Enabled = true;
                 btn_label.Enabled = false;
                 btn_close.Enabled = false;
@@ -554,7 +554,7 @@ namespace LAN_ST3_CS
             }
             else if (blnReturn == false)
             {
-                txtStatus.Text = System.Convert.ToString("切断失敗");
+                txtStatus.Text = "切断失敗";
             }
             // sample_lan.cs-1063
 
@@ -595,34 +595,34 @@ namespace LAN_ST3_CS
             {
                 // Codes not listed leave the previous status text.
                 case 0:
-                    txtStatus.Text = System.Convert.ToString("印刷受付無し");
+                    txtStatus.Text = "印刷受付無し";
                     break;
                 case 1:
-                    txtStatus.Text = System.Convert.ToString("印刷中");
+                    txtStatus.Text = "印刷中";
                     break;
                 case 2:
-                    txtStatus.Text = System.Convert.ToString("ラベルデータ送信中");
+                    txtStatus.Text = "ラベルデータ送信中";
                     break;
                 case 3:
-                    txtStatus.Text = System.Convert.ToString("完了待ち");
+                    txtStatus.Text = "完了待ち";
                     break;
                 case -1:
-                    txtStatus.Text = System.Convert.ToString("オフライン");
+                    txtStatus.Text = "オフライン";
                     break;
                 case -2:
-                    txtStatus.Text = System.Convert.ToString("ヘッドオープン");
+                    txtStatus.Text = "ヘッドオープン";
                     break;
                 case -3:
-                    txtStatus.Text = System.Convert.ToString("ペーパーエンド");
+                    txtStatus.Text = "ペーパーエンド";
                     break;
                 case -4:
-                    txtStatus.Text = System.Convert.ToString("リボンエンド");
+                    txtStatus.Text = "リボンエンド";
                     break;
                 case -5:
-                    txtStatus.Text = System.Convert.ToString("センサエラー");
+                    txtStatus.Text = "センサエラー";
                     break;
                 case -6:
-                    txtStatus.Text = System.Convert.ToString("カバーオープン");
+                    txtStatus.Text = "カバーオープン";
                     break;
             }
 		    // sample_lan.cs-820
@@ -681,19 +681,19 @@ namespace LAN_ST3_CS
 		    {
                 // Other Ret values leave the status text unchanged.
                 case 0:
-                    txtStatus.Text = System.Convert.ToString("キャンセル完了");
+                    txtStatus.Text = "キャンセル完了";
                     break;
                 case 252:
-                    txtStatus.Text = System.Convert.ToString("未接続");
+                    txtStatus.Text = "未接続";
                     break;
                 case 253:
-                    txtStatus.Text = System.Convert.ToString("中止");
+                    txtStatus.Text = "中止";
                     break;
                 case 254:
-                    txtStatus.Text = System.Convert.ToString("タイムアウトエラー(要切断");
+                    txtStatus.Text = "タイムアウトエラー(要切断";
                     break;
                 case 255:
-                    txtStatus.Text = System.Convert.ToString("システムエラー");
+                    txtStatus.Text = "システムエラー";
                     break;
             }
 		    // sample_lan.cs-1186
