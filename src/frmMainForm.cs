@@ -314,20 +314,20 @@ namespace LAN_ST3_CS
 
             // sample_lan.cs-645
             // ラベル印刷用固定用字列
-            string strSend1 = string.Empty;  // sample_dot.cs-657
+            string strSend = string.Empty;  // sample_dot.cs-657
             // sample_lan.cs-645
 
             // sample_lan.cs-645
             // ラベル印刷用固定GDI用字列(STX
-            string strSend2;
+            string strStx;
 
             // sample_lan.cs-645
             // ラベル印刷用固定GDI用字列(ESC
-            string strSend3;
+            string strEsc;
 
             // sample_lan.cs-645
             // ラベル印刷用固定GDI用字列(ETX
-            string strSend4;
+            string strEtx;
 
             // Builds one job: STX, ESC-prefixed text commands, a GM header carrying the bitmap
             // size, the raw bitmap, then the closing commands and ETX.
@@ -336,14 +336,14 @@ namespace LAN_ST3_CS
 
             strFileName = strApplicationFolder + "\\sato.bmp";
             // sample_lan.cs-651
-            strSend2 = "\u0002";
+            strStx = "\u0002";
 
             // sample_lan.cs-653
-            strSend3 = "\u001B";
+            strEsc = "\u001B";
             // sample_lan.cs-653
 
             // sample_lan.cs-655
-            strSend4 = "\u0003";
+            strEtx = "\u0003";
             // sample_lan.cs-655
 
             #endregion
@@ -352,31 +352,31 @@ namespace LAN_ST3_CS
 
 
             // sample_lan.cs-657
-            strSend1 = strSend2;
+            strSend = strStx;
             // sample_lan.cs-657
 
             // sample_lan.cs-760
-            strSend1 = strSend1 + strSend3 + "A"
-                                         + strSend3 + "A1V00424H0400"
-                                         + strSend3 + "KC1";
+            strSend = strSend + strEsc + "A"
+                                         + strEsc + "A1V00424H0400"
+                                         + strEsc + "KC1";
 		    // sample_lan.cs-760
 
 		    // sample_lan.cs-762
-            strSend1 = strSend1 + strSend3 + "V0030" + strSend3 + "H0010";
-            strSend1 = strSend1 + strSend3 + "FW0202V0389H0389";
-            strSend1 = strSend1 + strSend3 + "V0140" + strSend3 + "H0040" + strSend3 + "P00" + strSend3 + "L0102";
+            strSend = strSend + strEsc + "V0030" + strEsc + "H0010";
+            strSend = strSend + strEsc + "FW0202V0389H0389";
+            strSend = strSend + strEsc + "V0140" + strEsc + "H0040" + strEsc + "P00" + strEsc + "L0102";
             // Japanese text here becomes Shift_JIS bytes when the string is encoded below.
-            strSend1 = strSend1 + strSend3 + "K9B文字コード";
-            strSend1 = strSend1 + strSend3 + "V0140" + strSend3 + "H0240" + strSend3 + "P00" + strSend3 + "L0102";
-            strSend1 = strSend1 + strSend3 + "X22,SAT123";
-            strSend1 = strSend1 + strSend3 + "V0200" + strSend3 + "H0040" + strSend3 + "P00" + strSend3 + "L0102";
-            strSend1 = strSend1 + strSend3 + "K9B商品名";
-            strSend1 = strSend1 + strSend3 + "V0200" + strSend3 + "H0240" + strSend3 + "P00" + strSend3 + "L0102";
-            strSend1 = strSend1 + strSend3 + "X22,SG408R";
-            strSend1 = strSend1 + strSend3 + "V0284" + strSend3 + "H0100";
-            strSend1 = strSend1 + strSend3 + "D102080*SAT123*";
-            strSend1 = strSend1 + strSend3 + "%0" + strSend3 + "V0370" + strSend3 + "H0100" + strSend3 + "P00" + strSend3 + "L0101";
-            strSend1 = strSend1 + strSend3 + "X22,*SAT123*";
+            strSend = strSend + strEsc + "K9B文字コード";
+            strSend = strSend + strEsc + "V0140" + strEsc + "H0240" + strEsc + "P00" + strEsc + "L0102";
+            strSend = strSend + strEsc + "X22,SAT123";
+            strSend = strSend + strEsc + "V0200" + strEsc + "H0040" + strEsc + "P00" + strEsc + "L0102";
+            strSend = strSend + strEsc + "K9B商品名";
+            strSend = strSend + strEsc + "V0200" + strEsc + "H0240" + strEsc + "P00" + strEsc + "L0102";
+            strSend = strSend + strEsc + "X22,SG408R";
+            strSend = strSend + strEsc + "V0284" + strEsc + "H0100";
+            strSend = strSend + strEsc + "D102080*SAT123*";
+            strSend = strSend + strEsc + "%0" + strEsc + "V0370" + strEsc + "H0100" + strEsc + "P00" + strEsc + "L0101";
+            strSend = strSend + strEsc + "X22,*SAT123*";
 
 		    // sample_lan.cs-944
             FileInfo objFile = new FileInfo(strFileName);
@@ -388,16 +388,16 @@ namespace LAN_ST3_CS
 
 		    // sample_lan.cs-945
 		    
-                strSend1 = strSend1 + strSend3 + "%0" + strSend3 + "V0060" + strSend3 + "H0080";
+                strSend = strSend + strEsc + "%0" + strEsc + "V0060" + strEsc + "H0080";
 		    
             // sample_lan.cs-945
 
             // sample_lan.cs-948
-            strSend1 = strSend1 + strSend3 + "GM" + string.Format("{0:00000}", fileSize) + ",";
+            strSend = strSend + strEsc + "GM" + string.Format("{0:00000}", fileSize) + ",";
             // sample_lan.cs-948
 
             // sample_lan.cs-961
-            byte[] bytsend1 = Encoding.GetEncoding("Shift_JIS").GetBytes(strSend1);
+            byte[] bytHeader = Encoding.GetEncoding("Shift_JIS").GetBytes(strSend);
             // sample_lan.cs-961
 
             // sample_lan.cs-963
@@ -405,10 +405,10 @@ namespace LAN_ST3_CS
 
             // sample_lan.cs-963
             // sample_lan.cs-965
-            byte[] bytsend2 = new byte[reader.Length];
+            byte[] bytBitmap = new byte[reader.Length];
             // The bitmap stays binary and never passes through Shift_JIS, which could alter bytes
             // that are not valid text; that is why the job is built from three byte arrays.
-            reader.Read(bytsend2, 0, bytsend2.Length);
+            reader.Read(bytBitmap, 0, bytBitmap.Length);
             // sample_lan.cs-965
 
             // sample_lan.cs-967
@@ -417,27 +417,27 @@ namespace LAN_ST3_CS
 
             // sample_lan.cs-969
             // ラベル印刷用固定データ：Z
-            strSend1 = strSend3 + "Q1";
-            // strSend1 was restarted above for the trailer; its earlier text is already in
-            // bytsend1.
-            strSend1 = strSend1 + strSend3 + "Z";
-            strSend1 = strSend1 + strSend4;
+            strSend = strEsc + "Q1";
+            // strSend was restarted above for the trailer; its earlier text is already in
+            // bytHeader.
+            strSend = strSend + strEsc + "Z";
+            strSend = strSend + strEtx;
             // sample_lan.cs-969
 
             // sample_lan.cs-971
-            byte[] bytsend3 = Encoding.GetEncoding("Shift_JIS").GetBytes(strSend1);
+            byte[] bytTrailer = Encoding.GetEncoding("Shift_JIS").GetBytes(strSend);
             // sample_lan.cs-971
 
             // sample_lan.cs-973
-            byte[] work = new byte[bytsend1.Length + bytsend2.Length + bytsend3.Length];
+            byte[] work = new byte[bytHeader.Length + bytBitmap.Length + bytTrailer.Length];
             // sample_lan.cs-973
 
             // sample_lan.cs-975
-            Array.Copy(bytsend1, 0, work, 0, bytsend1.Length);
+            Array.Copy(bytHeader, 0, work, 0, bytHeader.Length);
             // Order is header, bitmap, trailer; the bitmap must follow the comma after the GM size
             // directly.
-            Array.Copy(bytsend2, 0, work, bytsend1.Length, bytsend2.Length);
-            Array.Copy(bytsend3, 0, work, bytsend1.Length + bytsend2.Length, bytsend3.Length);
+            Array.Copy(bytBitmap, 0, work, bytHeader.Length, bytBitmap.Length);
+            Array.Copy(bytTrailer, 0, work, bytHeader.Length + bytBitmap.Length, bytTrailer.Length);
             // sample_lan.cs-975
 
 		    // sample_lan.cs-977
