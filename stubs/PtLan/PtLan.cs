@@ -114,24 +114,17 @@ namespace sato.pt
 
         //----------------------------------//
         /// <summary>
-        /// 切断 (未接続でも true)
+        /// 切断 (常に true: TcpClient.Close は失敗を返さない)
         /// </summary>
         //----------------------------------//
         public bool close()
         {
-            try
+            if (client != null)
             {
-                if (client != null)
-                {
-                    client.Close();
-                }
-                client = null;
-                return true;
+                client.Close();
             }
-            catch (SocketException)
-            {
-                return false;
-            }
+            client = null;
+            return true;
         }
 
         //----------------------------------//
